@@ -1,0 +1,6 @@
+public class GameVars
+{
+	public static bool disableMusic;
+	public static bool gameDone;
+	public static bool isLoggedIn;
+}
