@@ -42,7 +42,7 @@ public class eventHandlerMain : MonoBehaviour
 		if (GameVars.gameDone)
 		{
 			finishedGame.SetActive(true);
-			GameVars.gameDone = true;
+			GameVars.gameDone = false;
 		}
 		// Ads, Chartboost and Play Games start only after the policy has been accepted; until then
 		// the policy text stays visible.

@@ -72,6 +72,7 @@ public class MenuTests
 		Assert.True(menu.finishedGame.activeSelf);
 		menu.closeMessage();
 		Assert.False(menu.finishedGame.activeSelf);
+		Assert.False(MenuScene.Load().finishedGame.activeSelf);
 	}
 
 	[Fact]
