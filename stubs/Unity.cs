@@ -12,7 +12,9 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 	}
-	public class MonoBehaviour : Component { }
+	public class MonoBehaviour : Component
+	{
+	}
 	public class AudioSource : Component
 	{
 		private bool muted;
@@ -29,7 +31,9 @@ namespace UnityEngine
 			Console.WriteLine("animation " + name);
 		}
 	}
-	public class Sprite { }
+	public class Sprite
+	{
+	}
 	public class GameObject
 	{
 		private static Dictionary<string, GameObject> named = new();
@@ -124,7 +128,10 @@ namespace UnityEngine.Advertisements
 }
 namespace ChartboostSDK
 {
-	public enum CBLocation { MainMenu }
+	public enum CBLocation
+	{
+		MainMenu
+	}
 	public static class Chartboost
 	{
 		public static void showInterstitial(CBLocation location)
@@ -143,4 +150,6 @@ namespace GooglePlayGames
 		}
 	}
 }
-namespace GooglePlayGames.BasicApi { }
+namespace GooglePlayGames.BasicApi
+{
+}
