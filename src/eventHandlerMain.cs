@@ -24,9 +24,6 @@ public class eventHandlerMain : MonoBehaviour
 		// must run before the off sprite is swapped in.
 		musicOnBtn = musicBtn.sprite;
 		AudioListener.pause = false;
-		musicBtn = GameObject.Find("btn_music").GetComponent<Image>();
-		musicOnBtn = musicBtn.sprite;
-		AudioListener.pause = false;
 		if (GameVars.disableMusic)
 		{
 			GetComponent<AudioSource>().mute = true;
